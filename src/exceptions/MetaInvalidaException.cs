@@ -1,0 +1,13 @@
+using System;
+
+namespace WakeMeUp.exceptions
+{
+    /// <summary>
+    /// Thrown when a goal argument is null, and also for a null weight.
+    /// </summary>
+    public class MetaInvalidaException : System.Exception
+    {
+        public MetaInvalidaException()
+            : base("Meta inválida") { }
+    }
+}
