@@ -3,7 +3,7 @@ using System;
 namespace WakeMeUp.exceptions
 {
     /// <summary>
-    /// Thrown when a goal argument is null, and also for a null weight.
+    /// Thrown when a goal argument is null.
     /// </summary>
     public class MetaInvalidaException : System.Exception
     {

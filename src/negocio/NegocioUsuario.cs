@@ -180,8 +180,7 @@ namespace WakeMeUp.negocio
         }
 
         /// <summary>
-        /// A null weight throws MetaInvalidaException, not PesoInvalidoException, so callers that
-        /// catch by type must catch the Meta exception here.
+        /// A null weight throws PesoInvalidoException.
         /// </summary>
         public bool adicionarPeso(Peso peso, Usuario usuario)
         {
@@ -195,14 +194,14 @@ namespace WakeMeUp.negocio
                 }
                 else { throw new UsuarioInvalidoException(); }
             }
-            else { throw new MetaInvalidaException(); }
+            else { throw new PesoInvalidoException(); }
 
 
             return status;
         }
 
         /// <summary>
-        /// A null weight here also throws MetaInvalidaException.
+        /// A null weight here also throws PesoInvalidoException.
         /// </summary>
         public bool removerPeso(Peso peso)
         {
@@ -212,7 +211,7 @@ namespace WakeMeUp.negocio
                 repositorio.removerPeso(peso);
                 status = true;
             }
-            else { throw new MetaInvalidaException(); }
+            else { throw new PesoInvalidoException(); }
 
             return status;
         }
