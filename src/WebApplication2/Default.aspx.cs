@@ -57,9 +57,8 @@ namespace WebApplication2
         {
             SqlCommand c = new SqlCommand();
             Fachada f = new Fachada();
-            // The buffer is one byte longer than the stream, so its last byte stays 0. Read may
-            // return fewer bytes than asked for.
-            byte[] arqv = new byte[FileUpload1.PostedFile.InputStream.Length + 1];
+            // The buffer is the stream's length. Read may return fewer bytes than asked for.
+            byte[] arqv = new byte[FileUpload1.PostedFile.InputStream.Length];
             FileUpload1.PostedFile.InputStream.Read(arqv, 0, arqv.Length);
             Foto foto = new Foto("teste", arqv);
             // Only u.Id matters for the call below; the other values are placeholders.
