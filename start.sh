@@ -6,6 +6,7 @@ set -e
 cd "$(dirname "$0")"
 dotnet build src -nologo -v q
 port=${PORT:-8080}
+fastcgi=$((port + 1))
 site=$PWD/src/WebApplication2
 run=/tmp/wakemeup-$port
 mkdir -p "$site/App_Data" "$run/tmp"
@@ -23,7 +24,7 @@ http {
         listen 127.0.0.1:$port;
         location / {
             root $site;
-            fastcgi_pass 127.0.0.1:$((port + 1));
+            fastcgi_pass 127.0.0.1:$fastcgi;
             include /etc/nginx/fastcgi_params;
             fastcgi_param PATH_INFO "";
             fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
@@ -34,7 +35,7 @@ CONF
 trap 'kill $(jobs -p) 2>/dev/null' EXIT
 trap exit INT TERM
 cd "$site"
-MONO_IOMAP=all fastcgi-mono-server4 /applications=/:. /socket=tcp:127.0.0.1:$((port + 1)) &
+MONO_IOMAP=all fastcgi-mono-server4 /applications=/:. /socket=tcp:127.0.0.1:$fastcgi &
 nginx -p "$run" -c nginx.conf -g 'daemon off;' &
 echo "WakeMeUp: http://127.0.0.1:$port/Default.aspx"
 wait

@@ -20,8 +20,9 @@ namespace WakeMeUp.Tests
         public FachadaTests()
         {
             string pasta = AppDomain.CurrentDomain.BaseDirectory;
-            File.Delete(Path.Combine(pasta, "wakemeup-test.db"));
-            using (SqliteConnection banco = new SqliteConnection("Data Source=" + Path.Combine(pasta, "wakemeup-test.db")))
+            string arquivo = Path.Combine(pasta, "wakemeup-test.db");
+            File.Delete(arquivo);
+            using (SqliteConnection banco = new SqliteConnection("Data Source=" + arquivo))
             {
                 banco.Open();
                 new SqliteCommand(File.ReadAllText(Path.Combine(pasta, "schema.sql")), banco).ExecuteNonQuery();
