@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Mono.Data.Sqlite;
 using WakeMeUp.basicas;
 using WakeMeUp.exceptions;
@@ -63,6 +64,9 @@ namespace WakeMeUp.Tests
             Assert.Equal(new object[] { 30, 3, 300, dia }, new object[] { corrida.Duracao, corrida.Intensidade, corrida.Calorias, corrida.Data });
             fachada.removerAtividade(corrida);
             Assert.Equal("natação", fachada.buscarAtividades(ana).Single().Tipo);
+            // Requests at the same time, as the site's threads serve them.
+            Parallel.For(0, 20, i => { fachada.adicionarAtividade(new Atividade("caminhada", i, 1, 100, dia), ana); fachada.buscarAtividades(ana); });
+            Assert.Equal(20, fachada.buscarAtividades(ana).Count(a => a.Tipo == "caminhada"));
         }
 
         [Fact]

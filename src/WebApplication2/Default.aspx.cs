@@ -57,9 +57,8 @@ namespace WebApplication2
         {
             SqlCommand c = new SqlCommand();
             Fachada f = new Fachada();
-            // The buffer is the stream's length. Read may return fewer bytes than asked for.
-            byte[] arqv = new byte[FileUpload1.PostedFile.InputStream.Length];
-            FileUpload1.PostedFile.InputStream.Read(arqv, 0, arqv.Length);
+            // ReadBytes reads until the whole stream is in the buffer, where one Read may return fewer bytes.
+            byte[] arqv = new BinaryReader(FileUpload1.PostedFile.InputStream).ReadBytes((int)FileUpload1.PostedFile.InputStream.Length);
             Foto foto = new Foto("teste", arqv);
             // Only u.Id matters for the call below; the other values are placeholders.
             Usuario u = new Usuario("XX", "XY", "X@X", "xY", "Xsa", 1, 1.85, new DateTime(1866, 10, 10));
@@ -83,7 +82,7 @@ namespace WebApplication2
         protected void Visualizar(object sender, EventArgs e)
         {
 
-            // Uses the shared Conexao connection directly, opening and closing it by hand around
+            // Uses the thread's Conexao connection directly, opening and closing it by hand around
             // each read.
             Conexao con = Conexao.getInstancia();
             SqlDataReader myReader = null;
@@ -109,13 +108,17 @@ namespace WebApplication2
                     // already exist.
                     BinaryWriter bw = new BinaryWriter(new FileStream(Request.ServerVariables["APPL_PHYSICAL_PATH"] + @"imagens" + @"\" + filePath, FileMode.Create));
 
-            
-                    for (int i = 0; i < imgRec.Length; i++)
+                    try
                     {
-                        bw.Write(imgRec[i]);
+                        for (int i = 0; i < imgRec.Length; i++)
+                        {
+                            bw.Write(imgRec[i]);
+                        }
                     }
-
-                    bw.Close();
+                    finally
+                    {
+                        bw.Close();
+                    }
 
 
                     // Image1 is set only when row 18 exists; otherwise it keeps its previous URL.
@@ -125,7 +128,7 @@ namespace WebApplication2
             finally
             {
                 //We close the connection
-                myReader.Close();
+                if (myReader != null) { myReader.Close(); }
                 // Must run before the second block, because Open on a connection that is already
                 // open throws.
                 con.fechar();
@@ -157,13 +160,17 @@ namespace WebApplication2
                     // Same pattern as above, for photo 19 and Image2.
                     BinaryWriter bw2 = new BinaryWriter(new FileStream(Request.ServerVariables["APPL_PHYSICAL_PATH"] + @"imagens" + @"\" + filePath2, System.IO.FileMode.Create));
 
-
-                    for (int i = 0; i < imgRec2.Length; i++)
+                    try
                     {
-                        bw2.Write(imgRec2[i]);
+                        for (int i = 0; i < imgRec2.Length; i++)
+                        {
+                            bw2.Write(imgRec2[i]);
+                        }
                     }
-
-                    bw2.Close();
+                    finally
+                    {
+                        bw2.Close();
+                    }
 
 
                     Image2.ImageUrl = "~/imagens/" + filePath2;

@@ -11,6 +11,7 @@ namespace WakeMeUp.conexaoBD
     {
         private SqlConnection mySqlConnection;
         private SqlCommand mySqlCommand;
+        [System.ThreadStatic]
         private static Conexao instancia;
 
         public Conexao()
@@ -29,8 +30,8 @@ namespace WakeMeUp.conexaoBD
         }
 
         /// <summary>
-        /// Lazily creates a single shared instance without locking, so two requests arriving at
-        /// once can each build their own. All users of the instance share one connection object.
+        /// Lazily creates one instance for each thread, so requests served at the same time don't
+        /// share a connection. All users of the instance on one thread share its connection object.
         /// </summary>
         public static Conexao getInstancia()
         {
@@ -65,7 +66,7 @@ namespace WakeMeUp.conexaoBD
             }
         }
         /// <summary>
-        /// Hands out the shared connection. Callers that open it must close it again, or later
+        /// Hands out this instance's connection. Callers that open it must close it again, or later
         /// calls to executarQuery will fail on Open.
         /// </summary>
         public SqlConnection getConnection() { return this.mySqlConnection; }

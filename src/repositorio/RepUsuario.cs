@@ -9,11 +9,11 @@ namespace WakeMeUp.repositorio
 {
     /// <summary>
     /// Stores a user and the user's records in the database of Conexao (tables in schema.sql).
-    /// Writes go through executarQuery; reads open the shared connection and close it with fechar.
+    /// Writes go through executarQuery; reads open the thread's connection and close it with fechar.
     /// </summary>
     public class RepUsuario : InterfaceRepUsuario
     {
-        private Conexao con = Conexao.getInstancia();
+        private Conexao con { get { return Conexao.getInstancia(); } }
 
         /// <summary>
         /// Runs a write whose values are the parameters @p0, @p1, ... in the order given.
