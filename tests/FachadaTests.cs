@@ -15,7 +15,7 @@ namespace WakeMeUp.Tests
     /// </summary>
     public class FachadaTests
     {
-        private readonly Fachada fachada = Fachada.getInstacia();
+        private readonly Fachada fachada = Fachada.getInstancia();
         private readonly DateTime dia = new DateTime(2024, 5, 17, 7, 30, 0);
 
         public FachadaTests()

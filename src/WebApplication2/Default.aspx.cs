@@ -21,7 +21,7 @@ namespace WebApplication2
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            fachada = Fachada.getInstacia();
+            fachada = Fachada.getInstancia();
             LabelError.Text = "asdasdas\r\n dasdasd";
           
         }

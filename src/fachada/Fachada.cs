@@ -6,7 +6,7 @@ using System.Collections.Generic;
 namespace WakeMeUp.fachada
 {
     /// <summary>
-    /// Single entry point for the UI, forwarding every call to one NegocioUsuario. getInstacia
+    /// Single entry point for the UI, forwarding every call to one NegocioUsuario. getInstancia
     /// shares an instance, but the constructor is public, so pages can also create their own.
     /// </summary>
     public class Fachada
@@ -23,7 +23,7 @@ namespace WakeMeUp.fachada
         /// Metodo que instancia o objeto fachada
         /// </summary>
         /// <returns>retorna uma referencia a fachada</returns>
-        public static Fachada getInstacia()
+        public static Fachada getInstancia()
         {
             if (instancia == null)
             {
