@@ -29,7 +29,7 @@ namespace WakeMeUp.basicas
         {
             
             get { return this._arquivo;}
-            set { this._arquivo = (byte[])value; }
+            set { this._arquivo = value; }
 
         }
 

@@ -8,7 +8,7 @@ namespace WakeMeUp.basicas
     public class Refeicao
     {
         private int _idRefeicao;
-        private int _coposDeAqua;
+        private int _coposDeAgua;
         private DateTime _data;
         private string _tipo;
         private int _calorias;
@@ -39,8 +39,8 @@ namespace WakeMeUp.basicas
 
         public int Copos_De_Agua
         {
-            get { return this._coposDeAqua; }
-            set { this._coposDeAqua = value; }
+            get { return this._coposDeAgua; }
+            set { this._coposDeAgua = value; }
 
         }
         public DateTime Data
