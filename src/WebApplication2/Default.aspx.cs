@@ -55,7 +55,6 @@ namespace WebApplication2
         /// </summary>
         protected void TESTE(object sender, EventArgs e)
         {
-            SqlCommand c = new SqlCommand();
             Fachada f = new Fachada();
             // ReadBytes reads until the whole stream is in the buffer, where one Read may return fewer bytes.
             byte[] arqv = new BinaryReader(FileUpload1.PostedFile.InputStream).ReadBytes((int)FileUpload1.PostedFile.InputStream.Length);
@@ -70,11 +69,10 @@ namespace WebApplication2
 
         protected void Botao(object sender, EventArgs e)
         {
-            SqlCommand c = new SqlCommand();
             Fachada f = new Fachada();
             Usuario u = new Usuario();
             u.Id = 1;
-            List<Usuario> motivadores = f.buscarTodosMotivadores(u);
+            f.buscarTodosMotivadores(u);
             LabelError.Text = "PEGOUUU";
         }
 
